@@ -49,15 +49,18 @@ public class GameTests
         Play(Enumerable.Range(1, 4).Select(i => $"answer {i}").First(answer => (SpriteOf(answer) == wanted) == right));
     }
 
+    private static void PassRoom(int room)
+    {
+        Play($"door {room}");
+        Answer(true);
+        Play("continue");
+    }
+
     private static void ReachRoomFive()
     {
         Play("title button", "start");
         for (int room = 1; room <= 4; room++)
-        {
-            Play($"door {room}");
-            Answer(true);
-            Play("continue");
-        }
+            PassRoom(room);
     }
 
     private static void PlaceKeepsakes(int count)
@@ -127,9 +130,9 @@ public class GameTests
     [Fact]
     public void ItemShowsItsRoomsHintWithClick()
     {
-        Play("title button", "start", "door 1");
-        Answer(true);
-        Play("continue", "item 2.3");
+        Play("title button", "start");
+        PassRoom(1);
+        Play("item 2.3");
         Assert.Equal("room 2 hint 3", SpriteOf("hint"));
         Assert.Contains("click", Engine.played);
         Play("close hint");
@@ -187,11 +190,7 @@ public class GameTests
         Assert.True(Shown("room 2"));
         Assert.False(Shown("room 1") || Shown("room 3") || Shown("question"));
         for (int room = 2; room <= 4; room++)
-        {
-            Play($"door {room}");
-            Answer(true);
-            Play("continue");
-        }
+            PassRoom(room);
         Assert.True(Shown("room 5") && Shown("player") && Shown("keepsake 4"));
         Assert.False(Shown("room 4"));
         Assert.DoesNotContain(Enumerable.Range(1, 4), i => Shown($"placed keepsake {i}"));
