@@ -446,6 +446,8 @@ public class GameController : MonoBehaviour
         if (CollectableController.selectedCollectable == colliderNum && collectableColliders[colliderNum].GetComponent<CollectableCollider>().isCorrectCollectable(colliderNum))
         {
             placedCollectables[colliderNum].SetActive(true);
+            // Clearing the selection keeps a second click on this target from placing it again.
+            collectables[colliderNum].GetComponent<CollectableController>().DeselectCollectable();
             collectables[colliderNum].GetComponent<CollectableController>().HideCollectable();
             familyObjs[colliderNum].SetActive(true);
             hudHintObj.SetActive(true);
@@ -564,7 +566,7 @@ public class GameController : MonoBehaviour
 
     /// <summary>
     /// Returns every counter, flag and scene object to the pre-game state; click listeners are left
-    /// in place.
+    /// in place, but for the player's, which Update adds once the family is woken.
     /// </summary>
     private void ResetObjs()
     {
@@ -588,6 +590,7 @@ public class GameController : MonoBehaviour
         continueToEnd.SetActive(false);
         playerObj.SetActive(false);
         playerObj.GetComponent<SpriteRenderer>().sprite = playerEyesClose;
+        playerObj.GetComponent<FamilyController>().onClickEvent.RemoveAllListeners();
 
         for (int i = 0; i < levelParents.Length; ++i)
         {

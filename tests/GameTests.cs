@@ -221,6 +221,7 @@ public class GameTests
     {
         ReachRoomFive();
         PlaceKeepsakes(3);
+        Play("target 3");
         Assert.False(Engine.Click(GameObject.Find("dad")));
         Play("keepsake 4", "target 4", "mom");
         Assert.Equal("room 5 hint 6", SpriteOf("hint"));
@@ -254,5 +255,10 @@ public class GameTests
         Play("start");
         Assert.True(Shown("room 1"));
         Assert.DoesNotContain(Enumerable.Range(1, 4), i => Shown($"keepsake {i}"));
+        for (int room = 1; room <= 4; room++)
+            PassRoom(room);
+        Assert.Equal("keepsake 4", SpriteOf("keepsake 4"));
+        Play("player");
+        Assert.False(Shown("continue to end") || Shown("hint"));
     }
 }
