@@ -127,10 +127,7 @@ public class GameController : MonoBehaviour
         //item clicking
         for (int i = 0; i < numOfItemLevels; i++)
         {
-            // Copied into a local so each lambda captures its own index rather than the shared
-            // loop variable.
-            int levelNum = i;
-            doors[levelNum].GetComponent<DoorController>().onClickEvent.AddListener(() =>
+            doors[i].GetComponent<DoorController>().onClickEvent.AddListener(() =>
         {
             DisplayQuestion();
         });
@@ -226,33 +223,28 @@ public class GameController : MonoBehaviour
 
         for (int i = 0; i < numOfItemLevels; i++)
         {
-            int levelNum = i;
-            doors[levelNum].GetComponent<DoorController>().onClickEvent.RemoveAllListeners();
+            doors[i].GetComponent<DoorController>().onClickEvent.RemoveAllListeners();
         }
         for (int i = 0; i < itemParents.Length; i++)
         {
             GameObject itemParent = itemParents[i];
             for (int j = 0; j < itemParent.transform.childCount; j++)
             {
-                int itemNum = j;
-                itemParent.transform.GetChild(itemNum).GetComponent<ItemController>().onClickEvent.RemoveAllListeners();
+                itemParent.transform.GetChild(j).GetComponent<ItemController>().onClickEvent.RemoveAllListeners();
             }
         }
         for (int i = 0; i < collectables.Length; i++)
         {
-            int colliderNum = i;
-            collectables[colliderNum].GetComponent<CollectableController>().onClickEvent.RemoveAllListeners();
+            collectables[i].GetComponent<CollectableController>().onClickEvent.RemoveAllListeners();
         }
 
         for (int i = 0; i < collectableColliders.Length; i++)
         {
-            int colliderNum = i;
-            collectableColliders[colliderNum].GetComponent<CollectableCollider>().onClickEvent.RemoveAllListeners();
+            collectableColliders[i].GetComponent<CollectableCollider>().onClickEvent.RemoveAllListeners();
         }
         for (int i = 0; i < familyObjs.Length; i++)
         {
-            int familyObjNum = i;
-            familyObjs[familyObjNum].GetComponent<FamilyController>().onClickEvent.RemoveAllListeners();
+            familyObjs[i].GetComponent<FamilyController>().onClickEvent.RemoveAllListeners();
         }
     }
 
