@@ -422,7 +422,7 @@ public class GameController : MonoBehaviour
     private void ClickedCorrectAnswer()
     {
         // Keepsake index is level minus one: room 1 gives keepsake 0, room 4 gives keepsake 3.
-        if (currLevel >= 1 && currLevel <= 4)
+        if (currLevel >= 1 && currLevel <= numOfItemLevels)
             collectables[currLevel - 1].GetComponent<CollectableController>().ShowCollectable();
         ShowCorrectMessage();
     }
